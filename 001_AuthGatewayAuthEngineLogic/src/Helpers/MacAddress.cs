@@ -1,0 +1,28 @@
+using System.Linq;
+using System.Net.NetworkInformation;
+
+namespace AuthGateway.AuthEngine.Logic.Helpers {
+	public class MACAddress {
+		/// <summary>
+		/// Uses only the first adapter whose status is Up.
+		/// </summary>
+		public static string Get() {
+			var macAddres = (from nic in NetworkInterface.GetAllNetworkInterfaces() where nic.OperationalStatus == OperationalStatus.Up select nic.GetPhysicalAddress()).FirstOrDefault();
+
+			byte[] bytes = macAddres.GetAddressBytes();
+
+			string ipFormatedString = "";
+
+			// Bytes become uppercase two-digit hex pairs joined by colons, so 00-1A-2B becomes
+			// "00:1A:2B".
+			for (int i = 0; i < bytes.Length; i++) {
+				ipFormatedString = ipFormatedString + bytes[i].ToString("X2");
+				if (i != bytes.Length - 1) {
+					ipFormatedString = ipFormatedString + ":";
+				}
+			}
+
+			return ipFormatedString;
+		}
+	}
+}
