@@ -1,0 +1,10 @@
+namespace AuthGateway.Shared.Log
+{
+    public enum LogLevel
+    {
+        DEBUG,
+        INFO,
+        WARN,
+        ERROR
+    }
+}
