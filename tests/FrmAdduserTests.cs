@@ -50,9 +50,10 @@ namespace AuthGateway.Tests
             var closeMessageBox = new Timer { Interval = 300 };
             click.Tick += delegate {
                 click.Stop();
-                foreach (string name in Boxes) {
-                    form.Controls[name].Text = name == "TxtFullname" ? "Alice Smith" : name == "TxtUsername" ? "alice" : "0123";
-                }
+                form.Controls["TxtUsername"].Text = "alice";
+                form.Controls["TxtPhone"].Text = "0123";
+                form.Controls["TxtMobile"].Text = "0456";
+                form.Controls["TxtFullname"].Text = "Alice Smith";
                 ((ComboBox)form.Controls["CboUserType"]).SelectedItem = "User";
                 ((Button)form.Controls["BtnInsert"]).PerformClick();
             };
