@@ -8,12 +8,13 @@ namespace AuthGateway.Tests
     public class MACAddressTests
     {
         [Fact]
-        public void GetGivesTheFirstUpAdapterAsUpperCaseHexPairsJoinedByColons()
+        public void GetGivesTheFirstUpAdapterButLoopbackAndTunnelAsUpperCaseHexPairsJoinedByColons()
         {
-            var first = NetworkInterface.GetAllNetworkInterfaces().First(nic => nic.OperationalStatus == OperationalStatus.Up);
+            var first = NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(nic => nic.OperationalStatus == OperationalStatus.Up
+                && nic.NetworkInterfaceType != NetworkInterfaceType.Loopback && nic.NetworkInterfaceType != NetworkInterfaceType.Tunnel);
             string mac = MACAddress.Get();
             Assert.Matches("^([0-9A-F]{2}(:[0-9A-F]{2})*)?$", mac);
-            Assert.Equal(first.GetPhysicalAddress().ToString(), mac.Replace(":", ""));
+            Assert.Equal(first == null ? "" : first.GetPhysicalAddress().ToString(), mac.Replace(":", ""));
         }
     }
 }

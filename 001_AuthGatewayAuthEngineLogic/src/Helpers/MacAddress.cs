@@ -4,10 +4,11 @@ using System.Net.NetworkInformation;
 namespace AuthGateway.AuthEngine.Logic.Helpers {
 	public class MACAddress {
 		/// <summary>
-		/// Uses only the first adapter whose status is Up.
+		/// Uses only the first adapter whose status is Up and that is not a loopback or tunnel adapter;
+		/// gives an empty string when there is none.
 		/// </summary>
 		public static string Get() {
-			var macAddres = (from nic in NetworkInterface.GetAllNetworkInterfaces() where nic.OperationalStatus == OperationalStatus.Up select nic.GetPhysicalAddress()).FirstOrDefault();
+			var macAddres = (from nic in NetworkInterface.GetAllNetworkInterfaces() where nic.OperationalStatus == OperationalStatus.Up && nic.NetworkInterfaceType != NetworkInterfaceType.Loopback && nic.NetworkInterfaceType != NetworkInterfaceType.Tunnel select nic.GetPhysicalAddress()).FirstOrDefault() ?? PhysicalAddress.None;
 
 			byte[] bytes = macAddres.GetAddressBytes();
 
