@@ -8,22 +8,22 @@ namespace AuthGateway.AuthEngine.Logic.Helpers {
 		/// gives an empty string when there is none.
 		/// </summary>
 		public static string Get() {
-			var macAddres = (from nic in NetworkInterface.GetAllNetworkInterfaces() where nic.OperationalStatus == OperationalStatus.Up && nic.NetworkInterfaceType != NetworkInterfaceType.Loopback && nic.NetworkInterfaceType != NetworkInterfaceType.Tunnel select nic.GetPhysicalAddress()).FirstOrDefault() ?? PhysicalAddress.None;
+			var macAddress = (from nic in NetworkInterface.GetAllNetworkInterfaces() where nic.OperationalStatus == OperationalStatus.Up && nic.NetworkInterfaceType != NetworkInterfaceType.Loopback && nic.NetworkInterfaceType != NetworkInterfaceType.Tunnel select nic.GetPhysicalAddress()).FirstOrDefault() ?? PhysicalAddress.None;
 
-			byte[] bytes = macAddres.GetAddressBytes();
+			byte[] bytes = macAddress.GetAddressBytes();
 
-			string ipFormatedString = "";
+			string formattedAddress = "";
 
 			// Bytes become uppercase two-digit hex pairs joined by colons, so 00-1A-2B becomes
 			// "00:1A:2B".
 			for (int i = 0; i < bytes.Length; i++) {
-				ipFormatedString = ipFormatedString + bytes[i].ToString("X2");
+				formattedAddress = formattedAddress + bytes[i].ToString("X2");
 				if (i != bytes.Length - 1) {
-					ipFormatedString = ipFormatedString + ":";
+					formattedAddress = formattedAddress + ":";
 				}
 			}
 
-			return ipFormatedString;
+			return formattedAddress;
 		}
 	}
 }
