@@ -58,7 +58,7 @@ namespace AuthGateway.AdminGUI
 		
 		public void ClearBoxes()
 		{
-			foreach (Control @control in Controls) {
+			foreach (Control control in Controls) {
 				// Only direct children whose Name contains "Txt" are cleared.
 				if (control.Name.Contains("Txt")) {
 					control.Text = "";
